@@ -1,0 +1,29 @@
+namespace MySimpleCalculator
+{
+    /// <summary>
+    /// Binary operator that multiplies the two operands.
+    /// </summary>
+    public class MultiplyOperation : TwoWayOperation
+	{
+        public MultiplyOperation(Calculator calculator)
+			: base(calculator)
+		{
+		}
+
+        public override string DisplayValue
+		{
+			get
+			{
+				return "x";
+			}
+		}
+
+        /// <summary>
+        /// Plain double multiplication.
+        /// </summary>
+        public override double Process(double operator1, double operator2)
+        {
+            return operator1 * operator2;
+        }
+	}
+}

@@ -1,0 +1,19 @@
+namespace MySimpleCalculator
+{
+    public class SubtractOperation : TwoWayOperation
+    {
+        public SubtractOperation(Calculator calculator) : base(calculator)
+        {
+        }
+
+        public override string DisplayValue => "-";
+
+        /// <summary>
+        /// Operand order matters: the first operand is the minuend, so 7 then 2 gives 5.
+        /// </summary>
+        public override double Process(double operator1, double operator2)
+        {
+            return operator1 - operator2;
+        }
+    }
+}
