@@ -17,12 +17,14 @@ namespace MySimpleCalculator
 		}
 
         /// <summary>
-        /// Resets the calculator to a single locked zero in the first operand.
+        /// Resets the calculator to a single locked zero in the first operand, with no pending
+        /// operation.
         /// </summary>
         override public void DirectAction()
 		{
             // Clears the error flag first so later inputs are no longer ignored.
             this.Calculator.HasError = false;
+            this.Calculator.TwoWayOperation = null;
             this.Calculator.Operand1Input.Clear();
             this.Calculator.Operand2Input.Clear();
             // Entry always restarts in the first operand after clear.

@@ -27,10 +27,9 @@ namespace MySimpleCalculator
             {
                 return;
             }
-            // An entry of zero gives 1/0, which is infinity, and that is shown as text.
+            // Assigned through the setter, so 1/0, which is infinity, turns into the NaN error state.
             var currentNumber = this.Calculator.CurrentInputStream.ToDouble();
-            this.Calculator.CurrentInputStream.Clear();
-            this.Calculator.CurrentInputStream.AddRange((1/currentNumber).ToInputStream(this.Calculator));
+            this.Calculator.CurrentInputStream = (1/currentNumber).ToInputStream(this.Calculator);
             // Locked so the next digit starts a new number.
             this.Calculator.CurrentInputStream.Locked = true;
 		}
