@@ -37,7 +37,8 @@ namespace MySimpleCalculator
 				}
 
 				// The operand objects are never swapped out; any other stream has its digits
-				// copied into whichever operand is current.
+				// copied as they are, without the typed-entry rules, into whichever operand is
+				// current, which is left unlocked.
 				if (value == Operand1Input || value == Operand2Input)
 				{
 					_currentInputStream = value;
@@ -46,15 +47,15 @@ namespace MySimpleCalculator
 
 				if (_currentInputStream == Operand1Input)
 				{
-					Operand1Input.Clear();
-					Operand1Input.AddRange(value);
+					Operand1Input.SetStream(value);
+					Operand1Input.Locked = false;
 					_currentInputStream = Operand1Input;
 					return;
 				}
 				if (_currentInputStream == Operand2Input)
 				{
-					Operand2Input.Clear();
-					Operand2Input.AddRange(value);
+					Operand2Input.SetStream(value);
+					Operand2Input.Locked = false;
 					_currentInputStream = Operand2Input;
 					return;
 				}

@@ -14,8 +14,8 @@ namespace MySimpleCalculator
         public static double ToDouble(this InputStream inputStream)
 		{
 			var doubleString = string.Join (string.Empty, inputStream.Select (oi => oi.Value));
-			// An empty entry counts as zero.
-			if (string.IsNullOrEmpty (doubleString)) {
+			// An entry without digits, such as an empty one or a lone minus sign, counts as zero.
+			if (inputStream.All (oi => oi is NegativeSignInput || oi is SeperatorInput)) {
 				return (double)0;
 			}
 			var reval = double.Parse (doubleString);

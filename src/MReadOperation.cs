@@ -29,8 +29,8 @@ namespace MySimpleCalculator
             }
             if (this.Calculator.Memory.Any())
             {
-                // The memory stream itself becomes the current entry, so editing it afterwards
-                // also changes memory.
+                // The setter copies memory's digits into the current entry, so editing the entry
+                // afterwards leaves memory as it is.
                 this.Calculator.CurrentInputStream = this.Calculator.Memory;
                 // Notifies the memory name, which refreshes the memory label.
                 this.Calculator.OnPropertyChanged("Memory");

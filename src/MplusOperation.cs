@@ -27,9 +27,8 @@ namespace MySimpleCalculator
             {
                 return;
             }
-            this.Calculator.Memory.Clear();
-            // Copies the characters, so memory does not follow later edits of the entry.
-            this.Calculator.Memory.AddRange(this.Calculator.CurrentInputStream);
+            // Copies the characters as they are, so memory does not follow later edits of the entry.
+            this.Calculator.Memory.SetStream(this.Calculator.CurrentInputStream);
             this.Calculator.OnPropertyChanged("Memory");
         }
 	}

@@ -139,6 +139,8 @@ namespace MySimpleCalculator.Tests
         {
             Assert.Equal("12", Tap("1 2 3 eraseToLeft"));
             Assert.Equal(string.Empty, Tap("eraseToLeft eraseToLeft eraseToLeft"));
+            // A lone minus sign counts as zero.
+            Assert.Equal("3", Tap("clear 5 plusminus eraseToLeft add 3 result"));
         }
 
         [Fact]
@@ -149,6 +151,9 @@ namespace MySimpleCalculator.Tests
             Assert.Equal("5", Tap("clear mr"));
             Tap("mc");
             Assert.Equal(string.Empty, Memory);
+            Assert.Equal("-5", Tap("plusminus mplus clear mr"));
+            Tap("clear 1 2 3 4 5 6 7 multiply result mplus");
+            Assert.Equal("Memory=1524155677489", Memory);
         }
 
         [Fact]
