@@ -30,7 +30,7 @@ namespace MySimpleCalculator
 			get { return _currentInputStream; }
 			set
 			{
-				if (value.Any() && double.IsInfinity(value.ToDouble()))
+				if (!HasError && value.Any() && !double.IsFinite(value.ToDouble()))
 				{
 					ProduceError();
 					return;
@@ -104,8 +104,8 @@ namespace MySimpleCalculator
 
 			lastResult = processed;
 			Operand1Input.SetStream(processed.ToInputStream(this));
-			// Assigning back through the setter runs the infinity check, so an overflowing result
-			// turns into the NaN error state.
+			// Assigning back through the setter runs the finiteness check, so an overflowing result
+			// or 0/0 turns into the NaN error state.
 			CurrentInputStream = Operand1Input;
 			CurrentInputStream.Locked = true;
 		}

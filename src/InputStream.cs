@@ -93,9 +93,10 @@ namespace MySimpleCalculator
         {
 			int pos;
 
-			var seperator = this.FirstOrDefault(i=>i is SeperatorInput);
+			// The integer part ends at the separator, or at the exponent of a whole number such as 1E+22.
+			var seperator = this.FirstOrDefault(i=>i is SeperatorInput || i.Value == 'E');
 
-			// Without a separator the whole number is the integer part.
+			// Without either, the whole number is the integer part.
 			if (seperator==null)
 			{
 				pos = this.Count;

@@ -16,7 +16,7 @@ namespace MySimpleCalculator
 		{
 			get
 			{
-				return "π)";
+				return "±";
 			}
 		}
 

@@ -16,8 +16,8 @@ namespace MySimpleCalculator
                 return;
 
             var operand1 = Calculator.CurrentInputStream.ToDouble();
-            // Math.Sqrt returns NaN for a negative operand rather than throwing, and that NaN
-            // becomes the new input.
+            // Math.Sqrt returns NaN for a negative operand rather than throwing, and the setter
+            // turns that NaN into the error state.
             var result = Sqrt(operand1);
 
             Calculator.CurrentInputStream = result.ToInputStream(Calculator);
