@@ -30,6 +30,7 @@ namespace MySimpleCalculator
 			get { return _currentInputStream; }
 			set
 			{
+				// Skipped in the error state, where ProduceError assigns its own NaN.
 				if (!HasError && value.Any() && !double.IsFinite(value.ToDouble()))
 				{
 					ProduceError();
