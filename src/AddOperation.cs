@@ -23,9 +23,9 @@ namespace MySimpleCalculator
         /// <summary>
         /// Plain double addition, so large sums can reach infinity.
         /// </summary>
-        override public double Process(double operator1, double operator2)
+        override public double Process(double operand1, double operand2)
         {
-            return operator1 + operator2;
+            return operand1 + operand2;
         }
     }
 }

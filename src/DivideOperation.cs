@@ -21,9 +21,9 @@ namespace MySimpleCalculator
         /// <summary>
         /// Double division: dividing by zero gives infinity or NaN rather than throwing.
         /// </summary>
-        public override double Process(double operator1, double operator2)
+        public override double Process(double operand1, double operand2)
         {
-            return operator1 / operator2;
+            return operand1 / operand2;
         }
 	}
 }

@@ -21,9 +21,9 @@ namespace MySimpleCalculator
         /// <summary>
         /// Plain double multiplication.
         /// </summary>
-        public override double Process(double operator1, double operator2)
+        public override double Process(double operand1, double operand2)
         {
-            return operator1 * operator2;
+            return operand1 * operand2;
         }
 	}
 }

@@ -11,9 +11,9 @@ namespace MySimpleCalculator
         /// <summary>
         /// Operand order matters: the first operand is the minuend, so 7 then 2 gives 5.
         /// </summary>
-        public override double Process(double operator1, double operator2)
+        public override double Process(double operand1, double operand2)
         {
-            return operator1 - operator2;
+            return operand1 - operand2;
         }
     }
 }

@@ -4,7 +4,7 @@ namespace MySimpleCalculator
 {
     public abstract class TwoWayOperation : CalculatorInput
     {
-        public abstract double Process(double operator1, double operator2);
+        public abstract double Process(double operand1, double operand2);
 
         public TwoWayOperation(Calculator calculator) : base(calculator)
         {
