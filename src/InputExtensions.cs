@@ -16,10 +16,9 @@ namespace MySimpleCalculator
 			var doubleString = string.Join (string.Empty, inputStream.Select (oi => oi.Value));
 			// An entry without digits, such as an empty one or a lone minus sign, counts as zero.
 			if (inputStream.All (oi => oi is NegativeSignInput || oi is SeperatorInput)) {
-				return (double)0;
+				return 0;
 			}
-			var reval = double.Parse (doubleString);
-			return reval;
+			return double.Parse (doubleString);
 		}
 
         /// <summary>
@@ -29,18 +28,16 @@ namespace MySimpleCalculator
 		{
 			var inputList = new List<DigitInput>();
 			var inputStream = new InputStream();
-			var NumString = number.ToString();
+			var numberString = number.ToString();
 
 			// For exponent notation the mantissa is cut to seven characters and the exponent kept,
 			// e.g. 1.2345678901E+20 becomes 1.23456E+20.
-			int epos = NumString.IndexOf('E');
-			string exto;
-			if(epos>0){
-				exto = NumString.Substring(epos);
-				NumString = NumString.Substring(0, Math.Min(7, epos))+exto;
+			int exponentPosition = numberString.IndexOf('E');
+			if(exponentPosition>0){
+				numberString = numberString.Substring(0, Math.Min(7, exponentPosition))+numberString.Substring(exponentPosition);
 			}
 			// Only the first character of the decimal separator is matched.
-			foreach (Char c in NumString)
+			foreach (Char c in numberString)
 			{
 				if (c.Equals(calc.CultureInfo.NumberFormat.NumberDecimalSeparator.First()))
 				{
