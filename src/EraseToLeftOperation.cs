@@ -7,8 +7,8 @@ namespace MySimpleCalculator
 	/// </summary>
 	internal class EraseToLeftOperation : DirectOperation
 	{
-        public EraseToLeftOperation(Calculator _calculator)
-			: base(_calculator)
+        public EraseToLeftOperation(Calculator calculator)
+			: base(calculator)
 		{
 		}
 

@@ -47,14 +47,12 @@ namespace MySimpleCalculator
                     var op1 = this.Calculator.Operand1Input.ToDouble();
                     var op2 = this.Calculator.Operand2Input.ToDouble();
 
-                    var reval = op1 * (op2 / 100);
-                    this.Calculator.CurrentInputStream = reval.ToInputStream(this.Calculator);
+                    this.Calculator.CurrentInputStream = (op1 * (op2 / 100)).ToInputStream(this.Calculator);
                 }
                 else if (this.Calculator.TwoWayOperation is MultiplyOperation || this.Calculator.TwoWayOperation is DivideOperation)
                 {
                     var op2 = this.Calculator.CurrentInputStream.ToDouble();
-                    var reval = op2 / 100;
-                    this.Calculator.CurrentInputStream = reval.ToInputStream(this.Calculator);
+                    this.Calculator.CurrentInputStream = (op2 / 100).ToInputStream(this.Calculator);
                 }
             }
             else
