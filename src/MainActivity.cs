@@ -119,7 +119,7 @@ namespace MySimpleCalculator
 
             // API level 11 and above use the Holo light dialog theme; older devices use a numeric
             // theme id.
-            if ((int)Android.OS.Build.VERSION.SdkInt >= 11)//HONEYCOMB
+            if (Android.OS.Build.VERSION.SdkInt >= BuildVersionCodes.Honeycomb)
             {
                 ctw = new Android.Views.ContextThemeWrapper(this, Android.Resource.Style.ThemeHoloLightDialogNoActionBar);
             }

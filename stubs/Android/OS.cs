@@ -21,8 +21,14 @@ namespace Android.OS
         public static class VERSION
         {
             /// <summary>The stand-in device reports API level 33.</summary>
-            public static int SdkInt => 33;
+            public static BuildVersionCodes SdkInt => BuildVersionCodes.Tiramisu;
         }
+    }
+
+    public enum BuildVersionCodes
+    {
+        Honeycomb = 11,
+        Tiramisu = 33
     }
 }
 
